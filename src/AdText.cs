@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class AdText : MonoBehaviour {
+    bool bAd;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	// This runs every frame, so the notice follows the flag. It needs an object tagged Player that
+	// carries Lol.
+	bAd =	GameObject.FindGameObjectWithTag("Player").GetComponent<Lol>().SHowIbAd;
+        if (bAd == true)
+        {
+            GetComponent<TextMesh>().text = "Wait \n for \n Ad \n Thanks!";
+        }
+        else
+        {
+            GetComponent<TextMesh>().text = "";
+        }
+	}
+}
