@@ -11,7 +11,7 @@ public class SceneChoose : MonoBehaviour {
 	// Update is called once per frame
 	void Update ()
     {
-        print(PlayerPrefs.GetInt("highscore"));
+        print(PlayerPrefs.GetInt("highScore"));
     // Any score of 100 or more unlocks the Level2 button. It is checked every frame and never
     // locked again here.
     if (PlayerPrefs.GetInt("highScore")   > 99)
