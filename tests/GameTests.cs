@@ -14,7 +14,7 @@ public class GameTests
 		fox = Scenes.Level();
 	}
 
-	static GameObject Base(string tag) => GameObject.FindGameObjectWithTag(tag).transform.FindChild("Base").gameObject;
+	static GameObject Base(string name) => GameObject.Find(name).transform.FindChild("Base").gameObject;
 
 	[Fact]
 	public void SoPOpensAChoiceAndBackTObackCloses()
@@ -60,6 +60,7 @@ public class GameTests
 	public void FoxHopsAndIsPutBack()
 	{
 		var forces = fox.GetComponent<Rigidbody2D>().forces;
+		Engine.Frame(0);
 		Engine.Frame(.99f);
 		Assert.Empty(forces);
 		Engine.Frame(2);
