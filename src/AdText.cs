@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class AdText : MonoBehaviour {
-    bool bAd;
+    bool showAd;
 	// Use this for initialization
 	void Start () {
 	
@@ -11,8 +11,8 @@ public class AdText : MonoBehaviour {
 	void Update () {
 	// This runs every frame, so the notice follows the flag. It needs an object tagged Player that
 	// carries Lol.
-	bAd =	GameObject.FindGameObjectWithTag("Player").GetComponent<Lol>().SHowIbAd;
-        if (bAd == true)
+	showAd =	GameObject.FindGameObjectWithTag("Player").GetComponent<Lol>().SHowIbAd;
+        if (showAd == true)
         {
             GetComponent<TextMesh>().text = "Wait \n for \n Ad \n Thanks!";
         }
