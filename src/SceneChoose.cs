@@ -19,9 +19,9 @@ public class SceneChoose : MonoBehaviour {
             GameObject.Find("SceneCanvas").transform.FindChild("Base").transform.FindChild("Level2").gameObject.GetComponent<UnityEngine.UI.Button>().interactable = true;
         }
 	}
-    public void SceneChooser(string i)
+    public void SceneChooser(string scene)
     {
-        PlayerPrefs.SetString("SceneToLoad", i);
+        PlayerPrefs.SetString("SceneToLoad", scene);
         // Writes the choice to disk now instead of waiting for quit.
         PlayerPrefs.Save();
     }
